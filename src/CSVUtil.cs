@@ -1,0 +1,155 @@
+namespace WebBrowser
+{
+    using System;
+    using System.Collections;
+    using System.IO;
+    using System.Text;
+    using System.Windows.Forms;
+
+    public class CSVUtil
+    {
+        public static void CSVWrite(string FilePath, ArrayList arrayList)
+        {
+            try
+            {
+                Encoding p = Encoding.GetEncoding("Shift_JIS");
+                StreamWriter writer = new StreamWriter(FilePath, false, p);
+                if ((arrayList == null) || (arrayList.Count < 1))
+                {
+                    writer.Write("");
+                    writer.Close();
+                }
+                else
+                {
+                    for (int i = 0; i < arrayList.Count; i++)
+                    {
+                        string[] strArray = (string[])arrayList[i];
+                        for (int j = 0; j < strArray.Length; j++)
+                        {
+                            string str = strArray[j];
+                            str = str.Replace(" \r\n", "%SPC1%\r\n");
+                            str = str.Replace("　\r\n", "%SPC2%\r\n");
+                            if (((((str.IndexOf('"') > -1) || (str.IndexOf(',') > -1)) || (str.IndexOf('\r') > -1)) || (str.IndexOf('\n') > -1)) || ((str.StartsWith(" ") || str.StartsWith("\t")) || (str.EndsWith(" ") || str.EndsWith("\t"))))
+                            {
+                                if (str.IndexOf('"') > -1)
+                                {
+                                    str = str.Replace("\"", "\"\"");
+                                }
+                                str = "\"" + str + "\"";
+                            }
+                            writer.Write(str);
+                            if ((strArray.Length - 1) > j)
+                            {
+                                writer.Write(',');
+                            }
+                        }
+                        writer.Write("\r\n");
+                    }
+                    writer.Close();
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("ファイルに書込みができません", "エラー");
+            }
+        }
+
+        public static ArrayList CSVRead(string FilePath)
+        {
+            ArrayList list = new ArrayList();
+            try
+            {
+                if (File.Exists(FilePath))
+                {
+                    Microsoft.VisualBasic.FileIO.TextFieldParser parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(FilePath, Encoding.GetEncoding("Shift_JIS"));
+                    using (parser)
+                    {
+                        parser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
+                        string[] delimiters = new string[] { "," };
+                        parser.SetDelimiters(delimiters);
+                        parser.TrimWhiteSpace = false;
+                        while (!parser.EndOfData)
+                        {
+                            string[] strArray2 = parser.ReadFields();
+                            for (int i = 0; i < strArray2.Length; i++)
+                            {
+                                strArray2[i] = strArray2[i].Replace("%SPC1%\r\n", " \r\n");
+                                strArray2[i] = strArray2[i].Replace("%SPC2%\r\n", "　\r\n");
+                                strArray2[i] = strArray2[i].Replace("%SPC1%%%RN%%", " \r\n");
+                                strArray2[i] = strArray2[i].Replace("%SPC2%%%RN%%", "　\r\n");
+                            }
+                            list.Add(strArray2);
+                        }
+                    }
+                    parser.Close();
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("ＣＳＶファイルの読込みでエラーが発生しました", "エラー");
+            }
+            return list;
+        }
+
+        public static ArrayList CSVRead(string FilePath, int array_size)
+        {
+            ArrayList list = new ArrayList();
+            try
+            {
+                if (File.Exists(FilePath))
+                {
+                    Microsoft.VisualBasic.FileIO.TextFieldParser parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(FilePath, Encoding.GetEncoding("Shift_JIS"));
+                    using (parser)
+                    {
+                        parser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
+                        string[] delimiters = new string[] { "," };
+                        parser.SetDelimiters(delimiters);
+                        parser.TrimWhiteSpace = false;
+                        while (!parser.EndOfData)
+                        {
+                            string[] strArray2 = parser.ReadFields();
+                            for (int i = 0; i < strArray2.Length; i++)
+                            {
+                                strArray2[i] = strArray2[i].Replace("%SPC1%\r\n", " \r\n");
+                                strArray2[i] = strArray2[i].Replace("%SPC2%\r\n", "　\r\n");
+                                strArray2[i] = strArray2[i].Replace("%SPC1%%%RN%%", " \r\n");
+                                strArray2[i] = strArray2[i].Replace("%SPC2%%%RN%%", "　\r\n");
+                            }
+                            if (strArray2.Length >= array_size)
+                            {
+                                list.Add(strArray2);
+                            }
+                        }
+                    }
+                    parser.Close();
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("ファイルの読込みができません", "エラー");
+            }
+            return list;
+        }
+
+        public static string MOZI_RN(string str)
+        {
+            if (str != null)
+            {
+                str = str.Replace("%%RN%%", "\r\n");
+            }
+            return str;
+        }
+
+        public static string RN_MOZI(string str)
+        {
+            if (str != null)
+            {
+                while (str.IndexOf("\r\n\r\n") >= 0)
+                {
+                    str = str.Replace("\r\n\r\n", "%%RN%%\r\n");
+                }
+            }
+            return str;
+        }
+    }
+}
