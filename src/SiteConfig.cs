@@ -1163,6 +1163,8 @@ namespace WebBrowser
 			// 設定ファイルへ記入
 			System.IO.StreamWriter f =
 				new System.IO.StreamWriter("param\\" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
+			// Load splits lines on CR, so lines end in CRLF on every platform.
+			f.NewLine = "\r\n";
 			f.WriteLine("loginname_off=" + this.loginname_off);
 			f.WriteLine("password_off=" + this.password_off);
 			f.WriteLine("window_width=" + this.window_width);
@@ -1423,9 +1425,10 @@ namespace WebBrowser
 			f.WriteLine("contentsFileName=" + this.contentsFileName);
 			f.Close();
 			// The plain file is encrypted and then deleted. Load and Replace only look for the
-			// "_config.ini.enc" name.
+			// "_config.ini.enc" name. File.Exists and File.Delete take "param/", which Mono also
+			// finds: it misses a relative path written with a backslash.
 			Encrypt.EncryptFile("param\\" + DirName + "_config.ini", "ENCRYPTION_KEY_PLACEHOLDER");
-			System.IO.File.Delete("param\\" + DirName + "_config.ini");
+			System.IO.File.Delete("param/" + DirName + "_config.ini");
 		}
 
 		/// <summary>
@@ -1451,7 +1454,7 @@ namespace WebBrowser
 			htmlTemp_auth = htmlTemp_auth_Base;
 			htmlTemp_category = htmlTemp_category_Base;
 
-			if (System.IO.File.Exists("param\\" + DirName + "_config.ini.enc"))
+			if (System.IO.File.Exists("param/" + DirName + "_config.ini.enc"))
 			{
 				// The reader below expects the decrypted text at the "_config.ini" path. That
 				// plain file is deleted once it has been parsed.
@@ -2453,7 +2456,7 @@ namespace WebBrowser
 					}
 				}
 				// Removes the plain-text copy, so only the ".enc" file stays on disk.
-				System.IO.File.Delete("param\\" + DirName + "_config.ini");
+				System.IO.File.Delete("param/" + DirName + "_config.ini");
 			}
 			else
 			{
@@ -2651,7 +2654,7 @@ namespace WebBrowser
 		/// <param name="str2">新となる文字列</param>
 		public void Replace(string DirName, string str1, string str2)
 		{
-			if (System.IO.File.Exists("param\\" + DirName + "_config.ini.enc"))
+			if (System.IO.File.Exists("param/" + DirName + "_config.ini.enc"))
 			{
 				// Decrypts to the plain "_config.ini" path, edits it, then encrypts it again and
 				// deletes the plain file, the same way Save does.
@@ -2677,7 +2680,7 @@ namespace WebBrowser
 
 				Encrypt.EncryptFile("param\\" + DirName + "_config.ini", "ENCRYPTION_KEY_PLACEHOLDER");
 
-				System.IO.File.Delete("param\\" + DirName + "_config.ini");
+				System.IO.File.Delete("param/" + DirName + "_config.ini");
 			}
 			else
 			{
@@ -2720,7 +2723,7 @@ namespace WebBrowser
 				"devID", 
 				"ImageMode", 
 				"aImageMode", 
-				"IsCommet", 
+				"IsComment", 
 				"Carrier", 
 				"accessID", 
 				"assoID", 

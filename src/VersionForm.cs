@@ -14,7 +14,7 @@ namespace WebBrowser
 		 private MySite mySite = MySite.GetInstance();
 		 private Config config = Config.GetInstance();
 		 private Sound sound = Sound.GetInstance();
-		 private WebBrowser.Form1 form1;
+		 private Form1 form1;
 		 private System.Windows.Forms.Button button1;
 
 		private System.Windows.Forms.Label label3;
@@ -41,7 +41,7 @@ namespace WebBrowser
 		/// <summary>
 		/// Form1の設定
 		/// </summary>
-		public void setForm1(WebBrowser.Form1 form1){
+		public void setForm1(Form1 form1){
 			this.form1 = form1;
 
 		}
