@@ -44,6 +44,23 @@ namespace WebBrowser.Tests
         }
     }
 
+    public static class Ui
+    {
+        /// <summary>
+        /// The control of that name on a shown form, as the designer named it.
+        /// </summary>
+        public static Control Find(Form form, string name)
+        {
+            return form.Controls.Find(name, true).Single();
+        }
+
+        public static void Click(Form form, string name)
+        {
+            ((Button)Find(form, name)).PerformClick();
+            Application.DoEvents();
+        }
+    }
+
     /// <summary>
     /// Closes every message box that opens on this thread while it lives, and keeps their
     /// captions, so that code which shows one does not block the run.
