@@ -46,6 +46,13 @@ namespace WebBrowser.Tests
 
     public static class Ui
     {
+        public static T Shown<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
         /// <summary>
         /// The control of that name on a shown form, as the designer named it.
         /// </summary>

@@ -63,9 +63,7 @@ namespace WebBrowser.Tests
         {
             VersionForm form = new VersionForm();
             form.setForm1(form1);
-            form.Show();
-            Application.DoEvents();
-            return form;
+            return Ui.Shown(form);
         }
 
         [Fact]
