@@ -34,7 +34,7 @@ namespace WebBrowser.Tests
 
                 Assert.Equal(new object[] { "アイコン" }, manager.list.ToArray());
                 Assert.Equal(new object[] { "a.png" }, manager.list2.ToArray());
-                Assert.Equal(1, manager.imageList.Images.Count);
+                Assert.Single(manager.imageList.Images);
                 Assert.Empty(boxes.Captions);
             }
         }
