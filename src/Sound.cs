@@ -56,6 +56,11 @@ namespace WebBrowser {
 			}
 
 			try{
+				//まだ再生されていないStreamは閉じる
+				Stream old = Interlocked.Exchange(ref stream, null);
+				if(old != null){
+					old.Close();
+				}
 				//サウンドファイルの指定
 				if(i == 0){
 					stream = assembly.GetManifestResourceStream("WebBrowser.s01.wav");
@@ -82,7 +87,7 @@ namespace WebBrowser {
 					Random rnd = new Random();
 					int vars = rnd.Next(2);
 					if(vars == 0){
-						if(dt_hour>0 && dt_hour<=12){	
+						if(dt_hour>=0 && dt_hour<=12){	
 							stream = assembly.GetManifestResourceStream("WebBrowser.oha.wav");
 						}else if(dt_hour>12 && dt_hour<=24){
 							stream = assembly.GetManifestResourceStream("WebBrowser.konni.wav");
@@ -140,13 +145,14 @@ namespace WebBrowser {
 		/// 音スレッドワーカー
 		/// </summary>
 		private void worker(){
+			//再生するStreamを取り出し、次のPlayが設定するStreamとは分ける
+			Stream playing = Interlocked.Exchange(ref stream, null);
 			try{
-				if(stream != null){
-					System.Media.SoundPlayer st = new System.Media.SoundPlayer(stream);
+				if(playing != null){
+					System.Media.SoundPlayer st = new System.Media.SoundPlayer(playing);
 					st.PlaySync();
 					st.Dispose();
-					stream.Close();
-					stream = null;
+					playing.Close();
 
 					thread = new Thread(new ThreadStart(worker));
 					thread.Start();
