@@ -10,10 +10,11 @@ namespace WebBrowser
     {
         public static void CSVWrite(string FilePath, ArrayList arrayList)
         {
+            StreamWriter writer = null;
             try
             {
                 Encoding p = Encoding.GetEncoding("Shift_JIS");
-                StreamWriter writer = new StreamWriter(FilePath, false, p);
+                writer = new StreamWriter(FilePath, false, p);
                 if ((arrayList == null) || (arrayList.Count < 1))
                 {
                     writer.Write("");
@@ -50,6 +51,10 @@ namespace WebBrowser
             }
             catch (Exception)
             {
+                if (writer != null)
+                {
+                    writer.Close();
+                }
                 MessageBox.Show("ファイルに書込みができません", "エラー");
             }
         }

@@ -44,13 +44,14 @@ namespace WebBrowser
             }
             String configPath = config.configPath + "data\\icn\\icn.txt";
 
+            System.IO.StreamReader textFile = null;
             try
             {
                 //ファイルがあったら
                 String textData = "";
                 if (System.IO.File.Exists(configPath))
                 {
-                    System.IO.StreamReader textFile = new System.IO.StreamReader(configPath, System.Text.Encoding.GetEncoding(932));
+                    textFile = new System.IO.StreamReader(configPath, System.Text.Encoding.GetEncoding(932));
                     while ((textData = textFile.ReadLine()) != null)
                     {
                         String[] MyArray = textData.Split(new Char[] { ',' });
@@ -61,17 +62,17 @@ namespace WebBrowser
                         {
                             if (File.Exists(config.configPath + "data\\icn\\" + MyArray[1]))
                             {
+                                using (FileStream fs =
+                                  new FileStream(config.configPath + "data\\icn\\" + MyArray[1],
+                                  System.IO.FileMode.Open))
+                                {
+                                    System.Drawing.Image img = System.Drawing.Image.FromStream(fs);
+                                    imageList.Images.Add(img);
+                                }
+
+                                // The names are added once the image has loaded, so the three lists stay aligned.
                                 list.Add(MyArray[0]);
                                 list2.Add(MyArray[1]);
-
-                                FileStream fs =
-                                  new FileStream(config.configPath + "data\\icn\\" + MyArray[1],
-                                  System.IO.FileMode.Open);
-                                System.Drawing.Image img = System.Drawing.Image.FromStream(fs);
-                                imageList.Images.Add(img);
-
-
-                                fs.Close();
                             }
                         }
                     }
@@ -81,6 +82,10 @@ namespace WebBrowser
             }
             catch (Exception e)
             {
+                if (textFile != null)
+                {
+                    textFile.Close();
+                }
                 // Entries read before an error stay loaded.
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
@@ -151,10 +156,11 @@ namespace WebBrowser
             {
                 try
                 {
-                    System.IO.FileStream fs = new System.IO.FileStream(bukPath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    BinaryFormatter bformatter = new BinaryFormatter();
-                    ui = (UserImage)bformatter.Deserialize(fs);
-                    fs.Close();
+                    using (System.IO.FileStream fs = new System.IO.FileStream(bukPath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                    {
+                        BinaryFormatter bformatter = new BinaryFormatter();
+                        ui = (UserImage)bformatter.Deserialize(fs);
+                    }
                 }
                 catch (Exception e)
                 {
@@ -179,10 +185,11 @@ namespace WebBrowser
             {
                 // FileMode.Create truncates an existing icn.obj. Errors are ignored, so a failed
                 // save leaves no notice.
-                System.IO.FileStream fs = new System.IO.FileStream(bukPath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                BinaryFormatter bformatter = new BinaryFormatter();
-                bformatter.Serialize(fs, ui);
-                fs.Close();
+                using (System.IO.FileStream fs = new System.IO.FileStream(bukPath, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                {
+                    BinaryFormatter bformatter = new BinaryFormatter();
+                    bformatter.Serialize(fs, ui);
+                }
             }
             catch (Exception e)
             {
