@@ -63,7 +63,7 @@ namespace WebBrowser
 				b2 = byts[index1 + 1];
 				if ((b1 < 161 || b1 > 254 || (b2 < 161 || b2 > 254)) && (b1 != 142 || b2 < 161 || b2 > 223))
 				{
-					if (len - 2 <= index1 || b1 != 142 || (b2 < 161 || b2 > 254 || (int)byts[index1 + 2] < 161) || (int)byts[index1 + 2] > 254)
+					if (len - 2 <= index1 || b1 != 143 || (b2 < 161 || b2 > 254 || (int)byts[index1 + 2] < 161) || (int)byts[index1 + 2] > 254)
 						continue;
 					eucCount = eucCount + 3;
 					index1 = index1 + 2;

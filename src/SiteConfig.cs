@@ -2816,12 +2816,12 @@ namespace WebBrowser
 			};
 			foreach (string s in re_array)
 			{
-				// The check is whether str occurs inside an entry, not the other way round. For
-				// example, "url" is inside "homeurl", so it is rejected. "=" and "<%" are both
-				// inside "=<%>", so they are rejected too. An empty str is also rejected, because
-				// IndexOf("") returns 0. A longer str that only contains a key, such as "xtitle",
-				// passes.
-				if (s.IndexOf(str) >= 0)
+				// str is rejected when it occurs inside an entry: for example, "url" is inside
+				// "homeurl", and "=" and "<%" are both inside "=<%>". An empty str is also rejected,
+				// because IndexOf("") returns 0. It is rejected too when it holds a key followed by
+				// the '=' separator, such as "title=", which would rename that key. A longer str
+				// that only contains a key, such as "xtitle", passes.
+				if (s.IndexOf(str) >= 0 || str.IndexOf(s + "=") >= 0)
 				{
 					return false;
 				}
