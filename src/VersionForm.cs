@@ -128,7 +128,7 @@ namespace WebBrowser
 			IsChange = false;
 		}
 
-		private void Form1_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
+		private void VersionForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
 			config.usermail = this.txt_usermail.Text;
 			config.Save();
 
@@ -166,30 +166,30 @@ namespace WebBrowser
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = (System.ComponentModel.ComponentResourceManager)(new System.ComponentModel.ComponentResourceManager(typeof(VersionForm)));
-			this.button1 = (new System.Windows.Forms.Button());
-			this.label3 = (new System.Windows.Forms.Label());
-			this.txt_usermail = (new System.Windows.Forms.TextBox());
-			this.label4 = (new System.Windows.Forms.Label());
-			this.label5 = (new System.Windows.Forms.Label());
-			this.button2 = (new System.Windows.Forms.Button());
-			this.button3 = (new System.Windows.Forms.Button());
-			this.button4 = (new System.Windows.Forms.Button());
-			this.webBrowser1 = (new System.Windows.Forms.WebBrowser());
-			this.groupBox1 = (new System.Windows.Forms.GroupBox());
-			this.label1 = (new System.Windows.Forms.Label());
-			this.pictureBox2 = (new System.Windows.Forms.PictureBox());
-			this.label2 = (new System.Windows.Forms.Label());
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VersionForm));
+			this.button1 = new System.Windows.Forms.Button();
+			this.label3 = new System.Windows.Forms.Label();
+			this.txt_usermail = new System.Windows.Forms.TextBox();
+			this.label4 = new System.Windows.Forms.Label();
+			this.label5 = new System.Windows.Forms.Label();
+			this.button2 = new System.Windows.Forms.Button();
+			this.button3 = new System.Windows.Forms.Button();
+			this.button4 = new System.Windows.Forms.Button();
+			this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.label1 = new System.Windows.Forms.Label();
+			this.pictureBox2 = new System.Windows.Forms.PictureBox();
+			this.label2 = new System.Windows.Forms.Label();
 			this.groupBox1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// button1
 			// 
-			this.button1.DialogResult = (System.Windows.Forms.DialogResult.Cancel);
-			this.button1.Location = (new System.Drawing.Point(326, 396));
+			this.button1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.button1.Location = new System.Drawing.Point(326, 396);
 			this.button1.Name = "button1";
-			this.button1.Size = (new System.Drawing.Size(100, 23));
+			this.button1.Size = new System.Drawing.Size(100, 23);
 			this.button1.TabIndex = 4;
 			this.button1.Text = "OK";
 			this.button1.UseVisualStyleBackColor = true;
@@ -198,47 +198,47 @@ namespace WebBrowser
 			// label3
 			// 
 			this.label3.AutoSize = true;
-			this.label3.Font = (new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))));
-			this.label3.Location = (new System.Drawing.Point(173, 64));
+			this.label3.Font = new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.label3.Location = new System.Drawing.Point(173, 64);
 			this.label3.Name = "label3";
-			this.label3.Size = (new System.Drawing.Size(59, 15));
+			this.label3.Size = new System.Drawing.Size(59, 15);
 			this.label3.TabIndex = 10;
 			this.label3.Text = "ﾗｲｾﾝｽ";
 			// 
 			// txt_usermail
 			// 
-			this.txt_usermail.Location = (new System.Drawing.Point(391, 61));
+			this.txt_usermail.Location = new System.Drawing.Point(391, 61);
 			this.txt_usermail.MaxLength = 100;
 			this.txt_usermail.Name = "txt_usermail";
-			this.txt_usermail.Size = (new System.Drawing.Size(170, 19));
+			this.txt_usermail.Size = new System.Drawing.Size(170, 19);
 			this.txt_usermail.TabIndex = 2;
 			this.txt_usermail.TextChanged += new System.EventHandler(this.txt_usermail_TextChanged);
 			// 
 			// label4
 			// 
 			this.label4.AutoSize = true;
-			this.label4.Font = (new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))));
-			this.label4.Location = (new System.Drawing.Point(100, 64));
+			this.label4.Font = new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.label4.Location = new System.Drawing.Point(100, 64);
 			this.label4.Name = "label4";
-			this.label4.Size = (new System.Drawing.Size(74, 15));
+			this.label4.Size = new System.Drawing.Size(74, 15);
 			this.label4.TabIndex = 9;
 			this.label4.Text = "ライセンス";
 			// 
 			// label5
 			// 
 			this.label5.AutoSize = true;
-			this.label5.Font = (new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))));
-			this.label5.Location = (new System.Drawing.Point(238, 64));
+			this.label5.Font = new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.label5.Location = new System.Drawing.Point(238, 64);
 			this.label5.Name = "label5";
-			this.label5.Size = (new System.Drawing.Size(147, 15));
+			this.label5.Size = new System.Drawing.Size(147, 15);
 			this.label5.TabIndex = 7;
 			this.label5.Text = "ﾒｰﾙｱﾄﾞﾚｽ(ﾊﾟｽﾜｰﾄﾞ)";
 			// 
 			// button2
 			// 
-			this.button2.Location = (new System.Drawing.Point(565, 59));
+			this.button2.Location = new System.Drawing.Point(565, 59);
 			this.button2.Name = "button2";
-			this.button2.Size = (new System.Drawing.Size(67, 23));
+			this.button2.Size = new System.Drawing.Size(67, 23);
 			this.button2.TabIndex = 3;
 			this.button2.Text = "登録";
 			this.button2.UseVisualStyleBackColor = true;
@@ -246,9 +246,9 @@ namespace WebBrowser
 			// 
 			// button3
 			// 
-			this.button3.Location = (new System.Drawing.Point(204, 396));
+			this.button3.Location = new System.Drawing.Point(204, 396);
 			this.button3.Name = "button3";
-			this.button3.Size = (new System.Drawing.Size(100, 23));
+			this.button3.Size = new System.Drawing.Size(100, 23);
 			this.button3.TabIndex = 1;
 			this.button3.TabStop = false;
 			this.button3.Text = "ホームページ";
@@ -257,10 +257,10 @@ namespace WebBrowser
 			// 
 			// button4
 			// 
-			this.button4.DialogResult = (System.Windows.Forms.DialogResult.Cancel);
-			this.button4.Location = (new System.Drawing.Point(231, 231));
+			this.button4.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.button4.Location = new System.Drawing.Point(231, 231);
 			this.button4.Name = "button4";
-			this.button4.Size = (new System.Drawing.Size(1, 1));
+			this.button4.Size = new System.Drawing.Size(1, 1);
 			this.button4.TabIndex = 13;
 			this.button4.TabStop = false;
 			this.button4.UseVisualStyleBackColor = true;
@@ -268,56 +268,56 @@ namespace WebBrowser
 			// 
 			// webBrowser1
 			// 
-			this.webBrowser1.Location = (new System.Drawing.Point(7, 18));
-			this.webBrowser1.MinimumSize = (new System.Drawing.Size(10, 10));
+			this.webBrowser1.Location = new System.Drawing.Point(7, 18);
+			this.webBrowser1.MinimumSize = new System.Drawing.Size(10, 10);
 			this.webBrowser1.Name = "webBrowser1";
-			this.webBrowser1.Size = (new System.Drawing.Size(596, 263));
+			this.webBrowser1.Size = new System.Drawing.Size(596, 263);
 			this.webBrowser1.TabIndex = 14;
 			// 
 			// groupBox1
 			// 
 			this.groupBox1.Controls.Add(this.webBrowser1);
-			this.groupBox1.Location = (new System.Drawing.Point(19, 93));
+			this.groupBox1.Location = new System.Drawing.Point(19, 93);
 			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = (new System.Drawing.Size(613, 297));
+			this.groupBox1.Size = new System.Drawing.Size(613, 297);
 			this.groupBox1.TabIndex = 15;
 			this.groupBox1.TabStop = false;
 			// 
 			// label1
 			// 
 			this.label1.AutoSize = true;
-			this.label1.Font = (new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))));
-			this.label1.Location = (new System.Drawing.Point(80, 25));
+			this.label1.Font = new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.label1.Location = new System.Drawing.Point(80, 25);
 			this.label1.Name = "label1";
-			this.label1.Size = (new System.Drawing.Size(288, 24));
+			this.label1.Size = new System.Drawing.Size(288, 24);
 			this.label1.TabIndex = 16;
 			this.label1.Text = "ヤフオク☆ゴスロリブラウザ";
 			// 
 			// pictureBox2
 			// 
 			this.pictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
-			this.pictureBox2.Location = (new System.Drawing.Point(20, 20));
+			this.pictureBox2.Location = new System.Drawing.Point(20, 20);
 			this.pictureBox2.Name = "pictureBox2";
-			this.pictureBox2.Size = (new System.Drawing.Size(54, 47));
-			this.pictureBox2.SizeMode = (System.Windows.Forms.PictureBoxSizeMode.StretchImage);
+			this.pictureBox2.Size = new System.Drawing.Size(54, 47);
+			this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.pictureBox2.TabIndex = 17;
 			this.pictureBox2.TabStop = false;
 			// 
 			// label2
 			// 
 			this.label2.AutoSize = true;
-			this.label2.Font = (new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))));
-			this.label2.Location = (new System.Drawing.Point(387, 27));
+			this.label2.Font = new System.Drawing.Font("HGP創英角ﾎﾟｯﾌﾟ体", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.label2.Location = new System.Drawing.Point(387, 27);
 			this.label2.Name = "label2";
-			this.label2.Size = (new System.Drawing.Size(130, 21));
+			this.label2.Size = new System.Drawing.Size(130, 21);
 			this.label2.TabIndex = 18;
 			this.label2.Text = "バージョン1.0";
 			// 
 			// VersionForm
 			// 
-			this.AutoScaleDimensions = (new System.Drawing.SizeF(6F, 12F));
-			this.AutoScaleMode = (System.Windows.Forms.AutoScaleMode.Font);
-			this.ClientSize = (new System.Drawing.Size(644, 428));
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(644, 428);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.groupBox1);
@@ -330,12 +330,12 @@ namespace WebBrowser
 			this.Controls.Add(this.button2);
 			this.Controls.Add(this.button1);
 			this.Controls.Add(this.pictureBox2);
-			this.FormBorderStyle = (System.Windows.Forms.FormBorderStyle.FixedToolWindow);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Name = "VersionForm";
 			this.Opacity = 0.9;
 			this.Text = "バージョン情報";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.VersionForm_FormClosing);
 			this.Load += new System.EventHandler(this.VersionForm_Load);
 			this.groupBox1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
