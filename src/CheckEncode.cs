@@ -12,9 +12,9 @@ namespace WebBrowser
 			byte b1;
 			byte b2;
 			while(index < len){
-				if((int) byts[index] <= 6 || (int) byts[index] == 127 || (int) byts[index] == 0xff){
+				if(byts[index] <= 6 || byts[index] == 127 || byts[index] == 0xff){
 					++binaryCount;
-					if(len - 1 > index && (int) byts[index] == 0 && index > 0 && (int) byts[index - 1] <= 127)
+					if(len - 1 > index && byts[index] == 0 && index > 0 && byts[index - 1] <= 127)
 						++unicodeCount;
 				}
 				++index;
@@ -24,71 +24,71 @@ namespace WebBrowser
 				if(unicodeCount > 0)
 					return System.Text.Encoding.Unicode;
 				else
-					return (System.Text.Encoding) null;
+					return null;
 			}
 			
-			for(int index1 = 0; index1 < len - 1; ++index1){
-				b1 = byts[index1];
-				b2 = byts[index1 + 1];
-				if((int) b1 == 27){
-					if((int) b2 >= 128)
+			for(int i = 0; i < len - 1; ++i){
+				b1 = byts[i];
+				b2 = byts[i + 1];
+				if(b1 == 27){
+					if(b2 >= 128)
 						return System.Text.Encoding.ASCII;
-					if(len - 2 > index1 && (int) b2 == 36 && (int) byts[index1 + 2] == 64)
+					if(len - 2 > i && b2 == 36 && byts[i + 2] == 64)
 						return System.Text.Encoding.GetEncoding(50220);
-					if(len - 2 > index1 && (int) b2 == 36 && (int) byts[index1 + 2] == 66)
+					if(len - 2 > i && b2 == 36 && byts[i + 2] == 66)
 						return System.Text.Encoding.GetEncoding(50220);
-					if(len - 5 > index1 && (int) b2 == 38 && ((int) byts[index1 + 2] == 64 && (int) byts[index1 + 3] == 27) && ((int) byts[index1 + 4] == 36 && (int) byts[index1 + 5] == 66))
+					if(len - 5 > i && b2 == 38 && (byts[i + 2] == 64 && byts[i + 3] == 27) && (byts[i + 4] == 36 && byts[i + 5] == 66))
 						return System.Text.Encoding.GetEncoding(50220);
-					if(len - 3 > index1 && (int) b2 == 36 && ((int) byts[index1 + 2] == 40 && (int) byts[index1 + 3] == 68))
+					if(len - 3 > i && b2 == 36 && (byts[i + 2] == 40 && byts[i + 3] == 68))
 						return System.Text.Encoding.GetEncoding(50220);
-					if(len - 2 > index1 && ((int) b2 == 40 && ((int) byts[index1 + 2] == 66 || (int) byts[index1 + 2] == 74)))
+					if(len - 2 > i && (b2 == 40 && (byts[i + 2] == 66 || byts[i + 2] == 74)))
 						return System.Text.Encoding.GetEncoding(50220);
-					if(len - 2 > index1 && (int) b2 == 40 && (int) byts[index1 + 2] == 73)
+					if(len - 2 > i && b2 == 40 && byts[i + 2] == 73)
 						return System.Text.Encoding.GetEncoding(50220);
 				}
 			}
-			for(int index1 = 0; index1 < len - 1; ++index1) 
+			for(int i = 0; i < len - 1; ++i) 
 			{
-				b1 = byts[index1];
-				b2 = byts[index1 + 1];
-				if (((int)b1 >= 129 && (int)b1 <= 159 || (int)b1 >= 224 && (int)b1 <= 252) && ((int)b2 >= 64 && (int)b2 <= 126 || (int)b2 >= 128 && (int)b2 <= 252))
+				b1 = byts[i];
+				b2 = byts[i + 1];
+				if ((b1 >= 129 && b1 <= 159 || b1 >= 224 && b1 <= 252) && (b2 >= 64 && b2 <= 126 || b2 >= 128 && b2 <= 252))
 				{
 					sjisCount = sjisCount + 2;
-					index1 = index1 + 1;
+					i = i + 1;
 				}
 			}
-			for(int index1 = 0; index1 < len - 1; ++index1) 
+			for(int i = 0; i < len - 1; ++i) 
 			{
-				b1 = byts[index1];
-				b2 = byts[index1 + 1];
+				b1 = byts[i];
+				b2 = byts[i + 1];
 				if ((b1 < 161 || b1 > 254 || (b2 < 161 || b2 > 254)) && (b1 != 142 || b2 < 161 || b2 > 223))
 				{
-					if (len - 2 <= index1 || b1 != 143 || (b2 < 161 || b2 > 254 || (int)byts[index1 + 2] < 161) || (int)byts[index1 + 2] > 254)
+					if (len - 2 <= i || b1 != 143 || (b2 < 161 || b2 > 254 || byts[i + 2] < 161) || byts[i + 2] > 254)
 						continue;
 					eucCount = eucCount + 3;
-					index1 = index1 + 2;
+					i = i + 2;
 				}
 				else
 				{
 					eucCount = eucCount + 2;
-					index1 = index1 + 1;
+					i = i + 1;
 				}
 			}
-			for(int index1 = 0; index1 < len - 1; ++index1) 
+			for(int i = 0; i < len - 1; ++i) 
 			{
-				b1 = byts[index1];
-				b2 = byts[index1 + 1];
-				if ((int)b1 >= 192 && (int)b1 <= 223 && ((int)b2 >= 128 && (int)b2 <= 191))
+				b1 = byts[i];
+				b2 = byts[i + 1];
+				if (b1 >= 192 && b1 <= 223 && (b2 >= 128 && b2 <= 191))
 				{
 					utf8Count = utf8Count + 2;
-					++index1;
+					++i;
 				}
 				else
 				{
-					if (len - 2 <= index1 || (int)b1 < 224 || ((int)b1 > 239 || (int)b2 < 128) || ((int)b2 > 191 || (int)byts[index1 + 2] < 128 || (int)byts[index1 + 2] > 191))
+					if (len - 2 <= i || b1 < 224 || (b1 > 239 || b2 < 128) || (b2 > 191 || byts[i + 2] < 128 || byts[i + 2] > 191))
 						continue;
 					utf8Count = utf8Count + 3;
-					index1 = index1 + 2;
+					i = i + 2;
 				}
 			}
 			if(eucCount > sjisCount && eucCount > utf8Count)
@@ -98,7 +98,7 @@ namespace WebBrowser
 			if(utf8Count > eucCount && utf8Count > sjisCount)
 				return System.Text.Encoding.UTF8;
 			else
-				return (System.Text.Encoding) null;
+				return null;
 		}
 	}
 }
