@@ -13,8 +13,7 @@ namespace WebBrowser
             StreamWriter writer = null;
             try
             {
-                Encoding p = Encoding.GetEncoding("Shift_JIS");
-                writer = new StreamWriter(FilePath, false, p);
+                writer = new StreamWriter(FilePath, false, Encoding.GetEncoding("Shift_JIS"));
                 if ((arrayList == null) || (arrayList.Count < 1))
                 {
                     writer.Write("");
@@ -24,13 +23,13 @@ namespace WebBrowser
                 {
                     for (int i = 0; i < arrayList.Count; i++)
                     {
-                        string[] strArray = (string[])arrayList[i];
-                        for (int j = 0; j < strArray.Length; j++)
+                        string[] fields = (string[])arrayList[i];
+                        for (int j = 0; j < fields.Length; j++)
                         {
-                            string str = strArray[j];
+                            string str = fields[j];
                             str = str.Replace(" \r\n", "%SPC1%\r\n");
                             str = str.Replace("　\r\n", "%SPC2%\r\n");
-                            if (((((str.IndexOf('"') > -1) || (str.IndexOf(',') > -1)) || (str.IndexOf('\r') > -1)) || (str.IndexOf('\n') > -1)) || ((str.StartsWith(" ") || str.StartsWith("\t")) || (str.EndsWith(" ") || str.EndsWith("\t"))))
+                            if (str.IndexOf('"') > -1 || str.IndexOf(',') > -1 || str.IndexOf('\r') > -1 || str.IndexOf('\n') > -1 || str.StartsWith(" ") || str.StartsWith("\t") || str.EndsWith(" ") || str.EndsWith("\t"))
                             {
                                 if (str.IndexOf('"') > -1)
                                 {
@@ -39,7 +38,7 @@ namespace WebBrowser
                                 str = "\"" + str + "\"";
                             }
                             writer.Write(str);
-                            if ((strArray.Length - 1) > j)
+                            if (fields.Length - 1 > j)
                             {
                                 writer.Write(',');
                             }
@@ -66,27 +65,24 @@ namespace WebBrowser
             {
                 if (File.Exists(FilePath))
                 {
-                    Microsoft.VisualBasic.FileIO.TextFieldParser parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(FilePath, Encoding.GetEncoding("Shift_JIS"));
-                    using (parser)
+                    using (Microsoft.VisualBasic.FileIO.TextFieldParser parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(FilePath, Encoding.GetEncoding("Shift_JIS")))
                     {
                         parser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
-                        string[] delimiters = new string[] { "," };
-                        parser.SetDelimiters(delimiters);
+                        parser.SetDelimiters(",");
                         parser.TrimWhiteSpace = false;
                         while (!parser.EndOfData)
                         {
-                            string[] strArray2 = parser.ReadFields();
-                            for (int i = 0; i < strArray2.Length; i++)
+                            string[] fields = parser.ReadFields();
+                            for (int i = 0; i < fields.Length; i++)
                             {
-                                strArray2[i] = strArray2[i].Replace("%SPC1%\r\n", " \r\n");
-                                strArray2[i] = strArray2[i].Replace("%SPC2%\r\n", "　\r\n");
-                                strArray2[i] = strArray2[i].Replace("%SPC1%%%RN%%", " \r\n");
-                                strArray2[i] = strArray2[i].Replace("%SPC2%%%RN%%", "　\r\n");
+                                fields[i] = fields[i].Replace("%SPC1%\r\n", " \r\n");
+                                fields[i] = fields[i].Replace("%SPC2%\r\n", "　\r\n");
+                                fields[i] = fields[i].Replace("%SPC1%%%RN%%", " \r\n");
+                                fields[i] = fields[i].Replace("%SPC2%%%RN%%", "　\r\n");
                             }
-                            list.Add(strArray2);
+                            list.Add(fields);
                         }
                     }
-                    parser.Close();
                 }
             }
             catch (Exception)
@@ -103,30 +99,27 @@ namespace WebBrowser
             {
                 if (File.Exists(FilePath))
                 {
-                    Microsoft.VisualBasic.FileIO.TextFieldParser parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(FilePath, Encoding.GetEncoding("Shift_JIS"));
-                    using (parser)
+                    using (Microsoft.VisualBasic.FileIO.TextFieldParser parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(FilePath, Encoding.GetEncoding("Shift_JIS")))
                     {
                         parser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
-                        string[] delimiters = new string[] { "," };
-                        parser.SetDelimiters(delimiters);
+                        parser.SetDelimiters(",");
                         parser.TrimWhiteSpace = false;
                         while (!parser.EndOfData)
                         {
-                            string[] strArray2 = parser.ReadFields();
-                            for (int i = 0; i < strArray2.Length; i++)
+                            string[] fields = parser.ReadFields();
+                            for (int i = 0; i < fields.Length; i++)
                             {
-                                strArray2[i] = strArray2[i].Replace("%SPC1%\r\n", " \r\n");
-                                strArray2[i] = strArray2[i].Replace("%SPC2%\r\n", "　\r\n");
-                                strArray2[i] = strArray2[i].Replace("%SPC1%%%RN%%", " \r\n");
-                                strArray2[i] = strArray2[i].Replace("%SPC2%%%RN%%", "　\r\n");
+                                fields[i] = fields[i].Replace("%SPC1%\r\n", " \r\n");
+                                fields[i] = fields[i].Replace("%SPC2%\r\n", "　\r\n");
+                                fields[i] = fields[i].Replace("%SPC1%%%RN%%", " \r\n");
+                                fields[i] = fields[i].Replace("%SPC2%%%RN%%", "　\r\n");
                             }
-                            if (strArray2.Length >= array_size)
+                            if (fields.Length >= array_size)
                             {
-                                list.Add(strArray2);
+                                list.Add(fields);
                             }
                         }
                     }
-                    parser.Close();
                 }
             }
             catch (Exception)
